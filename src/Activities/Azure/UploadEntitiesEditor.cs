@@ -1,0 +1,75 @@
+using BelveNex.Plugins.Azure.Activities.Azure;
+using BelveNex.Plugins.Azure.Binders.AzureStorage;
+using BelveNex.Plugins.Azure.UI.Controls;
+using BelveNex.Plugins.UI;
+using BelveNex.Plugins.UI.Validation;
+using BelveNex.Plugins.UI.WPF;
+using BelveNex.Plugins.UI.WPF.Controls;
+using BelveNex.Plugins.UI.WPF.Designer;
+using BelveNex.Plugins.UI.WPF.Designer.Base;
+using BelveNex.Resources.Plugins.Azure;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BelveNex.Plugins.Azure.UI.Activities.Azure
+{
+	/// <summary>
+	/// Interaction logic for UploadEntitiesEditor.xaml
+	/// </summary>
+	[ActivityPresentation(Presents = typeof(UploadEntitiesActivity), AutowireBinder = true)]
+	public partial class UploadEntitiesEditor
+	{
+		/// <summary>
+		/// Wires the credentials control to this pane and hooks the activity events; the import
+		/// options come only from the XAML.
+		/// </summary>
+		public UploadEntitiesEditor()
+		{
+			InitializeComponent();
+			//Tell the session control what pane we're on.
+			sessionCtrl.ActivePane = this;
+
+			ActivityChanged += UploadEntitiesEditor_ActivityChanged;
+			ActivityChanging += UploadEntitiesEditor_ActivityChanging;
+			ActivityValidating += UploadEntitiesEditor_ActivityValidating;
+		}
+
+
+		public UploadEntitiesBinder Binder
+		{
+			get { return DataContext as UploadEntitiesBinder; }
+			set { DataContext = value; }
+		}
+
+		void UploadEntitiesEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
+		{
+			// Starts invalid; each failed check returns at once, so only the first missing field
+			// is reported.
+			args.IsValid = false;
+			//Validate the top session control.
+			if( !Validate( txtTableName, !string.IsNullOrEmpty( txtTableName.Text ), R.ErrorAzureMissingTableName ) ) return;
+			if( !Validate( txtFile, !string.IsNullOrEmpty( txtFile.Text ), R.ErrorAzureMissingFile ) ) return;
+			// Credentials are validated last, after the table name and the source file; the header
+			// checkbox needs no value.
+			if( !sessionCtrl.Validate() ) return;
+			args.IsValid = true;
+		}
+
+		void UploadEntitiesEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
+		{
+			var p = args.Parameters;
+			// Only credentials are written back here; the table, file and header option are not
+			// saved in this handler.
+			sessionCtrl.Save( p );
+		}
+
+		void UploadEntitiesEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
+		{
+			var p = args.Parameters;
+			sessionCtrl.Load( p );
+			// Opens the options section each time an activity loads so the table and file fields
+			// are visible.
+			BlobExpander.IsExpanded = true;
+		}
+	}
+}
