@@ -4,12 +4,9 @@ using BelveNex.Plugins.Azure.Activities.Azure;
 using BelveNex.Plugins.Azure.Binders.AzureStorage;
 using BelveNex.Plugins.Azure.UI.Controls;
 using BelveNex.Plugins.UI;
-using BelveNex.Plugins.UI.Validation;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Plugins.UI.WPF.Controls;
 using BelveNex.Resources.Plugins.Azure;
-using BelveNex.Plugins.UI.WPF.Designer;
-using BelveNex.Plugins.UI.WPF.Designer.Base;
 
 namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 {

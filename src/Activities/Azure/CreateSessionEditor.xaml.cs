@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using BelveNex.Plugins.Azure.Engines.Azure;
 using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Plugins.Azure.Activities.Azure;
@@ -125,7 +124,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             Binder.AccessKey = txtAccessKeyID.Password;
             // The proxy password is stored only for a custom proxy with authentication on, so an
             // unused password is not saved.
-            if (Binder.ProxyType == Actions.ProxyType.Custom && Binder.bUseAuth)
+            if (Binder.ProxyType == ProxyType.SpecifyProxy && Binder.bUseAuth)
             {
                 Binder.ProxyPassword = txtProxyPassword.Password;
             }
@@ -142,7 +141,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             txtAccessKeyID.Password = Binder.AccessKey;
             // The saved proxy password is shown only when a custom proxy has both a user and a
             // password that are not blank.
-            if (Binder.ProxyType == Actions.ProxyType.Custom && !string.IsNullOrWhiteSpace(Binder.ProxyUser)
+            if (Binder.ProxyType == ProxyType.SpecifyProxy && !string.IsNullOrWhiteSpace(Binder.ProxyUser)
                 && !string.IsNullOrWhiteSpace(Binder.ProxyPassword))
             {
                 txtProxyPassword.Password = Binder.ProxyPassword;

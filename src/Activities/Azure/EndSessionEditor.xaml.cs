@@ -4,7 +4,6 @@ using BelveNex.Plugins.UI;
 using BelveNex.Plugins.UI.WPF;
 using BelveNex.Plugins.Azure.Activities.Azure;
 using BelveNex.Plugins.Azure.Actions;
-using BelveNex.Plugins.Azure.Engines.Azure;
 using BelveNex.Plugins.Azure.Client;
 using BelveNex.Plugins.Azure.Binders.AzureStorage;
 

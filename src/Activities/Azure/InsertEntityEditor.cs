@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using BelveNex.Plugins.UI;
-using BelveNex.Plugins.UI.Validation;
 using BelveNex.Plugins.UI.WPF;
-using BelveNex.Plugins.UI.WPF.Designer;
-using BelveNex.Plugins.UI.WPF.Designer.Base;
 using BelveNex.Plugins.UI.WPF.Controls;
 using BelveNex.Resources.Plugins.Azure;
 using BelveNex.Plugins.Azure.Binders.AzureStorage;
