@@ -76,13 +76,6 @@ namespace BelveNex.Plugins.Azure.UI.Tests
                 .Select(v => Regex.Match(v, @"^\{Binding\s+(?:Path=)?(\w+)").Groups[1].Value);
         }
 
-        static bool DerivesFrom(Type type, string name)
-        {
-            for (; type != null; type = type.BaseType)
-                if (type.Name == name) return true;
-            return false;
-        }
-
         [Theory]
         [MemberData(nameof(Panes))]
         public void PaneIsJoinedToItsViewAndBinder(string name)
@@ -98,14 +91,15 @@ namespace BelveNex.Plugins.Azure.UI.Tests
 
             var binder = pane.GetProperty("Binder").PropertyType;
             var names = view.Descendants().Select(e => (string)e.Attribute(X + "Name") ?? (string)e.Attribute("Name")).Where(n => n != null).ToList();
-            var paths = BindingPaths(view).ToList();
+            foreach (var path in BindingPaths(view))
+                Assert.True(binder.GetProperty(path) != null, binder.Name + " has no property " + path);
             if (names.Contains("sessionCtrl"))
             {
-                Assert.True(DerivesFrom(binder, "CredentialsControlBinder"), binder.Name + " is not a CredentialsControlBinder");
-                paths.AddRange(BindingPaths(XDocument.Load(Path.Combine(Source, "Controls/CredentialsControl.xaml"))));
+                var credentials = Plugin.GetType("BelveNex.Plugins.Azure.Binders.AzureStorage.CredentialsControlBinder");
+                Assert.True(credentials.IsAssignableFrom(binder), binder.Name + " is not a CredentialsControlBinder");
+                foreach (var path in BindingPaths(XDocument.Load(Path.Combine(Source, "Controls/CredentialsControl.xaml"))))
+                    Assert.True(credentials.GetProperty(path) != null, "CredentialsControlBinder has no property " + path);
             }
-            foreach (var path in paths)
-                Assert.True(binder.GetProperty(path) != null, binder.Name + " has no property " + path);
 
             var fields = pane.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)
                 .Where(f => f.Name != "_contentLoaded").Select(f => f.Name);
