@@ -56,17 +56,15 @@ namespace BelveNex.Plugins.Azure.UI.Tests
         }
 
         /// <summary>
-        /// The view that InitializeComponent passes to LoadComponent: the one string it loads.
+        /// The one string that a method loads: the view that InitializeComponent passes to
+        /// LoadComponent, say.
         /// </summary>
-        static string LoadedView(Type pane)
+        static string LoadedString(MethodInfo method)
         {
-            var il = pane.GetMethod("InitializeComponent").GetMethodBody().GetILAsByteArray();
+            var il = method.GetMethodBody().GetILAsByteArray();
             var at = Enumerable.Range(0, il.Length - 4).First(i => il[i] == 0x72 && il[i + 4] == 0x70);
             using (var pe = new PEReader(File.OpenRead(Setting("Plugin"))))
-            {
-                var handle = MetadataTokens.UserStringHandle(BitConverter.ToInt32(il, at + 1) & 0xFFFFFF);
-                return pe.GetMetadataReader().GetUserString(handle).Replace("/BelveNex.Plugins.Azure.UI;component/", "");
-            }
+                return pe.GetMetadataReader().GetUserString(MetadataTokens.UserStringHandle(BitConverter.ToInt32(il, at + 1) & 0xFFFFFF));
         }
 
         static IEnumerable<string> BindingPaths(XDocument view)
@@ -81,7 +79,7 @@ namespace BelveNex.Plugins.Azure.UI.Tests
         public void PaneIsJoinedToItsViewAndBinder(string name)
         {
             var pane = Plugin.GetTypes().Single(t => t.Name == name);
-            var loaded = LoadedView(pane);
+            var loaded = LoadedString(pane.GetMethod("InitializeComponent")).Replace("/BelveNex.Plugins.Azure.UI;component/", "");
             Assert.Contains(Path.ChangeExtension(loaded, ".baml"), Baml);
 
             var file = Directory.GetFiles(Source, "*.xaml", SearchOption.AllDirectories)
@@ -126,6 +124,26 @@ namespace BelveNex.Plugins.Azure.UI.Tests
                 Assert.Equal(item, items[(int)choices.GetField(member).GetRawConstantValue()]);
             }
             Assert.Equal(2, (int)Plugin.GetType("BelveNex.Plugins.Azure.Actions.ProxyType").GetField("SpecifyProxy").GetRawConstantValue());
+        }
+
+        /// <summary>
+        /// The host finds the plugin and the action by their attributes; the action's icons come
+        /// from the icon that R loads from the assembly.
+        /// </summary>
+        [Fact]
+        public void HostFindsThePluginAndTheActionIcon()
+        {
+            var plugin = Plugin.GetTypes().Single(t => t.CustomAttributes.Any(a => a.AttributeType.Name == "PluginAttribute"));
+            Assert.Equal("WpfUi", ((Type)plugin.CustomAttributes.Single(a => a.AttributeType.Name == "PluginPresentationAttribute").NamedArguments.Single().TypedValue.Value).Name);
+            Assert.Single(Plugin.GetTypes(), t => t.CustomAttributes.Any(a => a.AttributeType.Name == "ActionPresentationAttribute"));
+
+            var icon = LoadedString(Plugin.GetType("BelveNex.Resources.Plugins.Azure.R").GetProperty("ActionAzureStorge").GetMethod);
+            using (var stream = Plugin.GetManifestResourceStream(icon))
+            {
+                var header = new byte[4];
+                stream.ReadExactly(header);
+                Assert.Equal(new byte[] { 0, 0, 1, 0 }, header);
+            }
         }
     }
 }
