@@ -1,3 +1,7 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+
 namespace BelveNex.Plugins.Azure.Actions
 {
     /// <summary>
@@ -12,6 +16,7 @@ namespace BelveNex.Plugins.Azure.Actions
     /// How a pane reaches the account: through a session, picked by name, or with an account given
     /// in the pane. In the order of CredentialsControl's cmbProvider.
     /// </summary>
+    [TypeConverter(typeof(ChoiceIndexConverter))]
     public enum ConnectionType
     {
         Session,
@@ -31,6 +36,7 @@ namespace BelveNex.Plugins.Azure.Actions
     /// <summary>
     /// In the order of cmbProxyType's items.
     /// </summary>
+    [TypeConverter(typeof(ChoiceIndexConverter))]
     public enum ProxyType
     {
         DefaultProxy,
@@ -45,5 +51,36 @@ namespace BelveNex.Plugins.Azure.Actions
     {
         ContainerPolicy,
         CustomPolicy
+    }
+
+    /// <summary>
+    /// Lets a combo box's SelectedIndex bind to a choice above: WPF's binding converts an enum to
+    /// and from an int only through the enum's type converter.
+    /// </summary>
+    public class ChoiceIndexConverter : EnumConverter
+    {
+        public ChoiceIndexConverter(Type type) : base(type)
+        {
+        }
+
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(int) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(int) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            return value is int ? Enum.ToObject(EnumType, value) : base.ConvertFrom(context, culture, value);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            return destinationType == typeof(int) ? Convert.ToInt32(value) : base.ConvertTo(context, culture, value, destinationType);
+        }
     }
 }
