@@ -27,10 +27,9 @@ namespace BelveNex.Plugins.Azure.Example
                 return 2;
             }
             var types = typeof(AzurePluginPresentation).Assembly.GetTypes();
-            var plugin = types.Single(t => t.GetCustomAttribute<PluginAttribute>() != null).GetCustomAttribute<PluginAttribute>();
+            var plugin = types.Select(t => t.GetCustomAttribute<PluginAttribute>()).Single(a => a != null);
             var action = (ActionPresentation)Activator.CreateInstance(types.Single(t => t.GetCustomAttribute<ActionPresentationAttribute>() != null));
-            var paneType = types.SingleOrDefault(t => t.GetCustomAttribute<ActivityPresentationAttribute>() != null
-                && t.GetCustomAttribute<ActivityPresentationAttribute>().Presents.Name == args[0] + "Activity");
+            var paneType = types.SingleOrDefault(t => t.GetCustomAttribute<ActivityPresentationAttribute>()?.Presents.Name == args[0] + "Activity");
             if (paneType == null)
             {
                 Console.Error.WriteLine("No pane presents " + args[0] + "Activity.");
