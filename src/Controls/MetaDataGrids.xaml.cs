@@ -46,7 +46,7 @@ namespace BelveNex.Plugins.Azure.UI.Controls
             if (dataGrid.SelectedCells.Count != 0)
             {
                 var nextControl = dataGrid.SelectedCells[0];
-                Data.Remove(nextControl.Item as MetaData);
+                (dataGrid.ItemsSource as ICollection<MetaData>).Remove(nextControl.Item as MetaData);
             }
         }
 
