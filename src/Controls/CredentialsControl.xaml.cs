@@ -67,6 +67,7 @@ namespace BelveNex.Plugins.Azure.UI.Controls
         public void Load(AmlParam p)
         {
             txtAccessKeyID.Password = Binder.AccessKey;
+            txtProxyPassword.Password = string.Empty;
             if (Binder.ProxyType == ProxyType.SpecifyProxy && !string.IsNullOrWhiteSpace(Binder.ProxyUser) && !string.IsNullOrWhiteSpace(Binder.ProxyPassword))
             {
                 txtProxyPassword.Password = Binder.ProxyPassword;
@@ -107,12 +108,13 @@ namespace BelveNex.Plugins.Azure.UI.Controls
                     
                 if (!ActivePane.Validate(txtAccessKeyID, !string.IsNullOrEmpty(txtAccessKeyID.Password), R.ErrorAzureStorageMissingAccessKey) ) return false;
 
-                if (!ActivePane.Validate(txtTimeout, !string.IsNullOrEmpty(txtTimeout.Text), R.ErrorMissingTimeout)) return false;
+                //from the browser GetAzureStorgeConfigConstruct reads timeout and proxy port as whole numbers; in a task's pane they may be expressions
+                if (!ActivePane.Validate(txtTimeout, !string.IsNullOrEmpty(txtTimeout.Text) && (!BrowserMode || int.TryParse(txtTimeout.Text, out _)), R.ErrorMissingTimeout)) return false;
 
                 if (cmbProxyType.SelectedIndex == 2)
                 {
                     if (!ActivePane.Validate(txtProxyServer, !string.IsNullOrEmpty(txtProxyServer.Text), R.ErrorMissingProxyServer)) return false;
-                    if (!ActivePane.Validate(txtProxyPort, !string.IsNullOrEmpty(txtProxyPort.Text), R.ErrorMissingProxyPort)) return false;
+                    if (!ActivePane.Validate(txtProxyPort, !string.IsNullOrEmpty(txtProxyPort.Text) && (!BrowserMode || int.TryParse(txtProxyPort.Text, out _)), R.ErrorMissingProxyPort)) return false;
 
                     if (chbUseProxyAuth.IsChecked == true)
                     {

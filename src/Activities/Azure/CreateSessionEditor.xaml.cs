@@ -140,7 +140,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             // binder otherwise.
             txtAccessKeyID.Password = Binder.AccessKey;
             // The saved proxy password is shown only when a custom proxy has both a user and a
-            // password that are not blank.
+            // password that are not blank; otherwise the box is emptied, so that no earlier step's
+            // password stays in it.
+            txtProxyPassword.Password = string.Empty;
             if (Binder.ProxyType == ProxyType.SpecifyProxy && !string.IsNullOrWhiteSpace(Binder.ProxyUser)
                 && !string.IsNullOrWhiteSpace(Binder.ProxyPassword))
             {

@@ -64,6 +64,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             if(!string.IsNullOrWhiteSpace(this.Binder.StartTime))
             {
                 this.startTime.Expression = this.Binder.StartTime;
+            }
+            if(!string.IsNullOrWhiteSpace(this.Binder.ExpiryTime))
+            {
                 this.expiryTime.Expression = this.Binder.ExpiryTime;
             }
 
