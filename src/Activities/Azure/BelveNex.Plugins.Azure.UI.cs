@@ -49,9 +49,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 
 			this.sessionCtrl.ActivePane = this;
 			
-            this.ActivityChanged += new BelveNex.Plugins.UI.ActivityChangedEventHandler(BlobGetContainerPropertiesEditor_ActivityChanged);
-            this.ActivityChanging += new BelveNex.Plugins.UI.ActivityChangingEventHandler(BlobGetContainerPropertiesEditor_ActivityChanging);
-            this.ActivityValidating += new BelveNex.Plugins.UI.ActivityValidateEventHandler(BlobGetContainerPropertiesEditor_ActivityValidating);
+            this.ActivityChanged += new BelveNex.Plugins.UI.ActivityChangedEventHandler(GetContainerPermissionsEditor_ActivityChanged);
+            this.ActivityChanging += new BelveNex.Plugins.UI.ActivityChangingEventHandler(GetContainerPermissionsEditor_ActivityChanging);
+            this.ActivityValidating += new BelveNex.Plugins.UI.ActivityValidateEventHandler(GetContainerPermissionsEditor_ActivityValidating);
         }
 
         public BelveNex.Plugins.Azure.Binders.AzureStorage.GetContainerPermissionsBinder Binder
@@ -70,7 +70,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// Validate the parameters
         /// </summary>
-        private void BlobGetContainerPropertiesEditor_ActivityValidating(object sender, BelveNex.Plugins.UI.ActivityValidateEventArgs args)
+        private void GetContainerPermissionsEditor_ActivityValidating(object sender, BelveNex.Plugins.UI.ActivityValidateEventArgs args)
         {
             // set it to false, so that returning early is easier
             args.IsValid = false;
@@ -99,7 +99,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// Save the controls to the AMPs
         /// </summary>
-        private void BlobGetContainerPropertiesEditor_ActivityChanging(object sender, BelveNex.Plugins.UI.ActivityChangingEventArgs args)
+        private void GetContainerPermissionsEditor_ActivityChanging(object sender, BelveNex.Plugins.UI.ActivityChangingEventArgs args)
         {
             AmlParam parms = args.Parameters;
 
@@ -109,7 +109,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// Restore the controls from the AMPs
         /// </summary>
-        private void BlobGetContainerPropertiesEditor_ActivityChanged(object sender, BelveNex.Plugins.UI.ActivityChangedEventArgs args)
+        private void GetContainerPermissionsEditor_ActivityChanged(object sender, BelveNex.Plugins.UI.ActivityChangedEventArgs args)
         {
             AmlParam parms = args.Parameters;
             

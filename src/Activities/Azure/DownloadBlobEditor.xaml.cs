@@ -21,9 +21,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             // The shared credentials control needs its owning pane before it loads, saves or
             // validates anything.
             sessionCtrl.ActivePane = this;
-            ActivityChanged += ListBlobsEditor_ActivityChanged;
-            ActivityChanging += ListBlobsEditor_ActivityChanging;
-            ActivityValidating += ListBlobsEditor_ActivityValidating;
+            ActivityChanged += DownloadBlobEditor_ActivityChanged;
+            ActivityChanging += DownloadBlobEditor_ActivityChanging;
+            ActivityValidating += DownloadBlobEditor_ActivityValidating;
         }
         /// <summary>
         /// Binder
@@ -36,7 +36,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// acitivtiy validating
         /// </summary>
-        private void ListBlobsEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void DownloadBlobEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // Fails by default; only the final line marks the step valid.
             args.IsValid = false;
@@ -73,7 +73,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// acitivity changing 
         /// </summary>
-        private void ListBlobsEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void DownloadBlobEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             var parameters = args.Parameters;
 
@@ -84,7 +84,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// acitivity changed... fill values
         /// </summary>
-        private void ListBlobsEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void DownloadBlobEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             var parameters = args.Parameters;
 

@@ -26,10 +26,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			//Tell the session control what pane we're on.
 			sessionCtrl.ActivePane = this;
 
-			// The handler names say DeleteEntity but they serve this insert editor.
-			ActivityChanged += DeleteEntityEditor_ActivityChanged;
-			ActivityChanging += DeleteEntityEditor_ActivityChanging;
-			ActivityValidating += DeleteEntityEditor_ActivityValidating;
+			ActivityChanged += InsertEntityEditor_ActivityChanged;
+			ActivityChanging += InsertEntityEditor_ActivityChanging;
+			ActivityValidating += InsertEntityEditor_ActivityValidating;
 		}
 
 
@@ -39,7 +38,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			set { DataContext = value; }
 		}
 
-		void DeleteEntityEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
+		void InsertEntityEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
 		{
 			// Starts invalid; each failed check returns at once, so only the first missing field
 			// is reported.
@@ -54,7 +53,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			args.IsValid = true;
 		}
 
-		void DeleteEntityEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
+		void InsertEntityEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
 		{
 			var p = args.Parameters;
 			// Only credentials are written back here; the other fields are not saved in this
@@ -62,7 +61,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			sessionCtrl.Save( p );
 		}
 
-		void DeleteEntityEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
+		void InsertEntityEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
 		{
 			var p = args.Parameters;
 			// The grid is bound to Binder.PropertyGrid, so the binder must already be the

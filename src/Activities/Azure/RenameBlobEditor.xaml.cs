@@ -21,9 +21,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             // The credentials control needs its owning pane before it loads, saves or validates
             // anything.
             sessionCtrl.ActivePane = this;
-            ActivityChanged += CopyBlobEditor_ActivityChanged;
-            ActivityChanging += CopyBlobEditor_ActivityChanging;
-            ActivityValidating += CopyBlobEditor_ActivityValidating;
+            ActivityChanged += RenameBlobEditor_ActivityChanged;
+            ActivityChanging += RenameBlobEditor_ActivityChanging;
+            ActivityValidating += RenameBlobEditor_ActivityValidating;
         }
         /// <summary>
         /// Binder
@@ -36,7 +36,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// acitivtiy validating
         /// </summary>
-        private void CopyBlobEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void RenameBlobEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             // Fails by default; any early return leaves the step unsaved.
             args.IsValid = false;
@@ -68,7 +68,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// acitivity changing 
         /// </summary>
-        private void CopyBlobEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void RenameBlobEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             var parameters = args.Parameters;
 
@@ -79,7 +79,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// <summary>
         /// acitivity changed... fill values
         /// </summary>
-        private void CopyBlobEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void RenameBlobEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             var parameters = args.Parameters;
 

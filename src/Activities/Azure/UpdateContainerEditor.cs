@@ -19,9 +19,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             metaDataGrid.ParentPropertyPane = this;
             sapDataGrid.ParentPropertyPane = this;
             this.sessionCtrl.ActivePane = this;
-            ActivityChanged += BlobCreateContainerEditor_ActivityChanged;
-            ActivityChanging += BlobCreateContainerEditor_ActivityChanging;
-            ActivityValidating += BlobCreateContainerEditor_ActivityValidating;
+            ActivityChanged += UpdateContainerEditor_ActivityChanged;
+            ActivityChanging += UpdateContainerEditor_ActivityChanging;
+            ActivityValidating += UpdateContainerEditor_ActivityValidating;
         }
 
         public UpdateContainerBinder Binder
@@ -30,7 +30,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             set { DataContext = value; }
         }
 
-        void BlobCreateContainerEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void UpdateContainerEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
             if(!Validate(txtContainerName, !string.IsNullOrEmpty(txtContainerName.Text), R.ErrorAzureMissingContainertName)) return;
@@ -38,14 +38,14 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
             args.IsValid = true;
         }
 
-        void BlobCreateContainerEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void UpdateContainerEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             var param = args.Parameters;
 
             this.sessionCtrl.Save(param);
         }
 
-        void BlobCreateContainerEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void UpdateContainerEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             // Build your UI from the activity parameters
 

@@ -27,10 +27,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			//Tell the session control what pane we're on.
 			sessionCtrl.ActivePane = this;
 
-			// The handler names say DeleteEntity but they serve this update editor.
-			ActivityChanged += DeleteEntityEditor_ActivityChanged;
-			ActivityChanging += DeleteEntityEditor_ActivityChanging;
-			ActivityValidating += DeleteEntityEditor_ActivityValidating;
+			ActivityChanged += UpdateEntityEditor_ActivityChanged;
+			ActivityChanging += UpdateEntityEditor_ActivityChanging;
+			ActivityValidating += UpdateEntityEditor_ActivityValidating;
 		}
 
 
@@ -40,7 +39,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			set { DataContext = value; }
 		}
 
-		void DeleteEntityEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
+		void UpdateEntityEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
 		{
 			// Starts invalid; each failed check returns at once, so only the first missing field
 			// is reported.
@@ -55,7 +54,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			args.IsValid = true;
 		}
 
-		void DeleteEntityEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
+		void UpdateEntityEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
 		{
 			var p = args.Parameters;
 			// Only credentials are written back here; the other fields are not saved in this
@@ -63,7 +62,7 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
 			sessionCtrl.Save( p );
 		}
 
-		void DeleteEntityEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
+		void UpdateEntityEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
 		{
 			var p = args.Parameters;
 			// The grid is bound to Binder.Property, so the binder must already be set as
