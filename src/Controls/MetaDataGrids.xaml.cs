@@ -45,8 +45,8 @@ namespace BelveNex.Plugins.Azure.UI.Controls
         {
             if (dataGrid.SelectedCells.Count != 0)
             {
-                var nextControl = dataGrid.SelectedCells[0];
-                (dataGrid.ItemsSource as ICollection<MetaData>).Remove(nextControl.Item as MetaData);
+                var selectedCell = dataGrid.SelectedCells[0];
+                (dataGrid.ItemsSource as ICollection<MetaData>).Remove(selectedCell.Item as MetaData);
             }
         }
 
