@@ -111,7 +111,7 @@ namespace BelveNex.Plugins.Azure.UI.Controls
                 //from the browser GetAzureStorgeConfigConstruct reads timeout and proxy port as whole numbers; in a task's pane they may be expressions
                 if (!ActivePane.Validate(txtTimeout, !string.IsNullOrEmpty(txtTimeout.Text) && (!BrowserMode || int.TryParse(txtTimeout.Text, out _)), R.ErrorMissingTimeout)) return false;
 
-                if (cmbProxyType.SelectedIndex == 2)
+                if (cmbProxyType.SelectedIndex == (int)ProxyType.SpecifyProxy)
                 {
                     if (!ActivePane.Validate(txtProxyServer, !string.IsNullOrEmpty(txtProxyServer.Text), R.ErrorMissingProxyServer)) return false;
                     if (!ActivePane.Validate(txtProxyPort, !string.IsNullOrEmpty(txtProxyPort.Text) && (!BrowserMode || int.TryParse(txtProxyPort.Text, out _)), R.ErrorMissingProxyPort)) return false;

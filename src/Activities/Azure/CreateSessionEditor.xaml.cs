@@ -74,9 +74,9 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
                 return;
             }
 
-            // Proxy server and port are required only for the proxy type at combo index 2; other
+            // Proxy server and port are required only for a specified proxy; other
             // selections skip all proxy checks.
-            if (cmbProxyType.SelectedIndex == 2)
+            if (cmbProxyType.SelectedIndex == (int)ProxyType.SpecifyProxy)
             {
                 if (!Validate(txtProxyServer,
                     !string.IsNullOrEmpty(txtProxyServer.Text),
