@@ -135,7 +135,6 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         /// </summary>
         private void CreateSessionEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
-            var parameters = args.Parameters;
             // Restores the access key into the password box, since it is not filled from the
             // binder otherwise.
             txtAccessKeyID.Password = Binder.AccessKey;

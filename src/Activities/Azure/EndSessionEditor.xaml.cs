@@ -58,7 +58,6 @@ namespace BelveNex.Plugins.Azure.UI.Activities.Azure
         private void EndSessionEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             // Nothing is copied by hand here; the session value is left to the auto-wired binder.
-            var parameters = args.Parameters;
         }
 
         /// <summary>
